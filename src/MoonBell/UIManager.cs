@@ -65,5 +65,17 @@ namespace MoonBell
                 }
             }
         }
+
+        //Coroutine for blinking the eye
+        private IEnumerator Blink()
+        {
+            while (enabled)
+            {
+                yield return new WaitForSeconds(3f);
+                eye.SetActive(false);
+                yield return new WaitForSeconds(0.2f);
+                eye.SetActive(true);
+            }
+        }
     }
 }
