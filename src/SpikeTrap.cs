@@ -44,7 +44,12 @@ public class SpikeTrap : MonoBehaviour
             col.enabled = true;
             on.SetActive(true);
         }
-        else if (cooldown > reset) cooldown = 0;
+        else
+        {
+            cooldown = 0;
+            col.enabled = false;
+            off.SetActive(true);
+        }
     }
 
     //Sets all spike objects to inactive

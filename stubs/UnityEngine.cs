@@ -93,7 +93,6 @@ namespace UnityEngine
 
     public static class Resources
     {
-        // An asset when src/Resources/<path>.prefab is embedded.
         public static Object Load(string path) =>
             typeof(Resources).Assembly.GetManifestResourceInfo(path + ".prefab") == null ? null : new GameObject(path.Split('/')[^1]);
     }
