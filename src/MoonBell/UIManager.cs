@@ -24,7 +24,7 @@ namespace MoonBell
         //Spawns the bell soundwave effect
         public void SoundWave()
         {
-            var wave = (GameObject)Instantiate(Resources.Load("Prefabs/Particles/Soundwave"), gameObject.transform.position, Quaternion.identity);
+            Instantiate(Resources.Load("Prefabs/Particles/Soundwave"), gameObject.transform.position, Quaternion.identity);
         }
 
         //Starts the coroutine for scrolling the camera
