@@ -61,8 +61,8 @@ public class SpikeTrap : MonoBehaviour
     }
 
     //Pop the player if walking into the trap
-    private void OnTriggerEnter(Collider col)
+    private void OnTriggerEnter(Collider other)
     {
-        if (col.tag == "Player") Destroy(col.gameObject);
+        if (other.tag == "Player") Destroy(other.gameObject);
     }
 }
